@@ -1,0 +1,6 @@
+using System;
+
+namespace Zensaro.CytoIVD.Annotation
+{
+   public  delegate void AnnotationEventHandler(Object sennder, AnnotationArgs args);   
+}

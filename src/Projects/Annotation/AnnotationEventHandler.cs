@@ -2,5 +2,5 @@ using System;
 
 namespace Zensaro.CytoIVD.Annotation
 {
-   public  delegate void AnnotationEventHandler(Object sennder, AnnotationArgs args);   
+   public  delegate void AnnotationEventHandler(Object sender, AnnotationArgs args);   
 }

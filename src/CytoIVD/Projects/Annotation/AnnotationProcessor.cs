@@ -68,9 +68,7 @@ namespace Zensaro.CytoIVD.Annotation
         {
             if (this.Finished != null)
             {
-                AnnotationEventHandler onEvent = this.Finished;
-
-                onEvent(this,
+                this.Finished(this,
                         new AnnotationArgs()
                         {
                             Message = message
@@ -85,9 +83,7 @@ namespace Zensaro.CytoIVD.Annotation
         {
             if (this.Error != null)
             {
-                AnnotationEventHandler onEvent = this.Error;
-
-                onEvent(this,
+                this.Error(this,
                          new AnnotationArgs()
                          { Message = message }
                 );
